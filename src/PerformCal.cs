@@ -11,8 +11,8 @@ namespace DorleMex
 	/// </summary>
 	public class PerformCal : System.Windows.Forms.Form
 	{
-		int now;
-		int total;
+		protected int now;
+		protected int total;
 		string sPrompt;
 		string sStatus;
 		private System.Windows.Forms.ProgressBar progressBar1;
@@ -198,7 +198,7 @@ namespace DorleMex
 		/// Invoke blocks until the label is set, so the field cannot be overwritten before it is
 		/// shown. The form's handle must already exist.
 		/// </summary>
-		void Prompt(string slPrompt)
+		public void Prompt(string slPrompt)
 		{
 			sPrompt = slPrompt;
 			this.Invoke(new EventHandler(ShowPrompt));
@@ -210,7 +210,7 @@ namespace DorleMex
 			this.Invoke(new EventHandler(ShowStatus));
 		}
 
-		void Position(int lnow, int ltotal)
+		public void Position(int lnow, int ltotal)
 		{
 			total = ltotal;
 			now = lnow;
