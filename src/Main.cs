@@ -538,9 +538,11 @@ namespace DorleMex
 		}
 
 		//-------------------------------------------------------------------------
-		// LoadCalFile - read the file and show its setup and boards
+		// LoadCalFile - read the file and show its setup and boards; what the file does not hold
+		// stays as typed
 		private void LoadCalFile(string sFileName)
 		{
+			ReadSetUp();
 			fileSupport.Log("MAIN", "Load " + sFileName);
 			calData.LoadFromFile(sFileName);
 			calData.CopyCalDataToSetUp(setUpData);

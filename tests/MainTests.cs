@@ -25,7 +25,9 @@ namespace DorleMex.Tests
             Main main = new Main();
             main.Show();
             Field<TextBox>(main, "txtFolder").Text = sFolder;
+            Field<TextBox>(main, "txtIpAdd").Text = "127.0.0.9";
             Call(main, "LoadCalFile", sFile);
+            Assert.Equal("127.0.0.9", Field<TextBox>(main, "txtIpAdd").Text);
             Assert.Equal("901", Field<TextBox>(main, "txtSerNum").Text);
             Assert.Equal("16", Field<ComboBox>(main, "cmbModel").Text);
             TaskList taskList = Field<RoadMap>(main, "roadMap").taskList;

@@ -14,6 +14,18 @@ namespace DorleMex.Tests
     {
         const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
 
+        // ReportGen opens its templates beside the running executable; under dotnet test that is
+        // the SDK's test host, so the build's copies are put beside it
+        static TestSupport()
+        {
+            string sHostFolder = Path.GetDirectoryName(Application.ExecutablePath);
+            string sBuildFolder = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string sTemplate in Directory.GetFiles(sBuildFolder, "dtscert*.xlt"))
+            {
+                File.Copy(sTemplate, Path.Combine(sHostFolder, Path.GetFileName(sTemplate)), true);
+            }
+        }
+
         public static T Field<T>(object oObject, string sName)
         {
             return (T)oObject.GetType().GetField(sName, PRIVATE).GetValue(oObject);

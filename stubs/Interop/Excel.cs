@@ -1,7 +1,8 @@
 // Stand-in for Microsoft.Office.Interop.Excel: Excel is a host program that this machine lacks and
 // its interop assembly is not served. It holds only the types and members that ReportGen calls.
-// Cells are kept in memory; the templates named in Workbooks.Open are not read. Setting Visible to
-// true prints the workbook to standard output, which is how the stand-in "shows" it.
+// Cells are kept in memory; Workbooks.Open fails with FileNotFoundException, as Excel does, when the
+// template is not there, and otherwise does not read it. Setting Visible to true prints the workbook
+// to standard output, which is how the stand-in "shows" it.
 using System;
 using System.Collections.Generic;
 
@@ -67,6 +68,10 @@ namespace Microsoft.Office.Interop.Excel
             object Delimiter, object Editable, object Notify, object Converter, object AddToMru,
             object Local, object CorruptLoad)
         {
+            if (!System.IO.File.Exists(Filename))
+            {
+                throw new System.IO.FileNotFoundException("Template not found", Filename);
+            }
             Workbook workbook = new Workbook(Filename);
             arWorkbook.Add(workbook);
             return workbook;
