@@ -293,6 +293,23 @@ namespace DorleMex
         }
           
         /// <summary>
+        /// The serial number is typed by the operator and may be empty or hold spaces, so it is
+        /// taken as all the words before the fixed header fields: five of them, or six when the
+        /// line ends with the A2D flag. Element 0 is the serial and the rest follow as written.
+        /// </summary>
+        string[] SplitHeader(string sLine)
+        {
+            string[] arsWord = sLine.Split(new char[] {' '}, StringSplitOptions.RemoveEmptyEntries);
+            bool bA2D;
+            int nFixed = Boolean.TryParse(arsWord[arsWord.Length - 1], out bA2D) ? 6 : 5;
+            int nSerWords = arsWord.Length - nFixed;
+            string[] arsHeader = new string[nFixed + 1];
+            arsHeader[0] = String.Join(" ", arsWord, 0, nSerWords);
+            Array.Copy(arsWord, nSerWords, arsHeader, 1, nFixed);
+            return arsHeader;
+        }
+
+        /// <summary>
         /// The file holds three records in a fixed order, AR, then CAL, then VAL, and this reader
         /// expects each one laid out exactly as WriteFile writes it. Per record that is 1 header
         /// line, MAX_CHAN channel-type lines, MAX_POINTS*MAX_CHAN thermocouple lines and
@@ -323,7 +340,7 @@ namespace DorleMex
                 //
                 // Read and parse header
                 //
-                intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);                
+                intDesc = SplitHeader(myReader.ReadLine());                
 
                 rdAr.SerialNumber = intDesc[0];
                 rdAr.DateOfCal = intDesc[1]; 
@@ -393,7 +410,7 @@ namespace DorleMex
                 }
                 // This is the CAL header. It must be the line right after the last AR RTD line, or
                 // every following field is misread.
-                intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
+                intDesc = SplitHeader(myReader.ReadLine()); 
 
                 rdCal.SerialNumber = intDesc[0];
                 rdCal.DateOfCal = intDesc[1]; 
@@ -440,7 +457,7 @@ namespace DorleMex
                     }                     
                 }
                 // This is the VAL header, parsed the same way as the AR and CAL headers.
-                intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
+                intDesc = SplitHeader(myReader.ReadLine()); 
 
                 rdVal.SerialNumber = intDesc[0];
                 rdVal.DateOfCal = intDesc[1]; 
@@ -521,7 +538,7 @@ namespace DorleMex
                 Stream myStream;
                 
                 StreamWriter myFile;
-                myStream = File.OpenWrite( fileName);
+                myStream = File.Create( fileName);
                 myFile = new StreamWriter( myStream);
                 // The header field order must match the indexes used in ReadFile: serial, date,
                 // type, jab-in flag, 10 Hz filter flag, channel count, then A2D flag.

@@ -111,11 +111,12 @@ namespace DorleMex
             // shown for the text file.
             Object wordExcelFlag = false;
             progress.Position(50, 100);
+            Microsoft.Office.Interop.Word.ApplicationClass  wordApp = null;
             try
             {
                 // Each call starts a new Word instance, which is left running and shown at the end
                 // rather than quit.
-                Microsoft.Office.Interop.Word.ApplicationClass  wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Object oDoc = sFilename;
                 Console.WriteLine("PATH is " + (string)oDoc);
                 Microsoft.Office.Interop.Word.Document wordDoc = wordApp.Documents.Open(ref oDoc, ref missing, ref wordExcelFlag, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
@@ -208,13 +209,17 @@ namespace DorleMex
                     ref missing, ref missing, ref missing, ref missing);
                 Console.WriteLine("Done Saving as " + oDoc);
 
-                // Word is shown only after a successful save; on error it is left hidden.
                 wordApp.Visible = true;
             }
             catch 
             {
-                // Any Word failure lands here; the plain-text file written above remains on disk.
+                // Any Word failure lands here; the plain-text file written above remains on disk,
+                // and a started Word is shown with what it holds.
                 MessageBox.Show("ERROR: Creating word report");
+                if (wordApp != null)
+                {
+                    wordApp.Visible = true;
+                }
             }
 
 

@@ -391,49 +391,58 @@ namespace DorleMex
 			bool bNew = calData.rdCal.bNewA2D;
 			NetIo netIo = null;
 
-			if (taskList.bCalRTD || taskList.bCalTC || taskList.bRepOrgSet)
+			// A unit that stops answering, or is not READY in time, ends the run with a message
+			try
 			{
-				HighLight("SetUp", null, null, null);
-				ShowWork(progress);
-				fileSupport.Log("MAIN", "Get original settings");
-				netIo = OpenLink();
-				if (netIo == null)
+				if (taskList.bCalRTD || taskList.bCalTC || taskList.bRepOrgSet)
 				{
-					EndSteps(null);
-					return;
+					HighLight("SetUp", null, null, null);
+					ShowWork(progress);
+					fileSupport.Log("MAIN", "Get original settings");
+					netIo = OpenLink();
+					if (netIo == null)
+					{
+						EndSteps(null);
+						return;
+					}
+					orgSetting.Get(netIo, bNew, nNumChan);
+					orgSetting.New(netIo, progress, bNew);
 				}
-				orgSetting.Get(netIo, bNew, nNumChan);
-				orgSetting.New(netIo, progress, bNew);
+				if (taskList.bCalRTD)
+				{
+					CalBoards(true, netIo);
+				}
+				if (taskList.bCalTC)
+				{
+					CalBoards(false, netIo);
+				}
+				if (taskList.bReportAsReceived)
+				{
+					HighLight("ReportAsReceived", null, null, null);
+					ShowWork(reportGen);
+					fileSupport.Log("MAIN", "Report As Received");
+					reportGen.LoadDataFiles(calData.rdAr, progress, baseDirs, vc);
+				}
+				if (taskList.bReportValidation)
+				{
+					HighLight("ReportValidate", null, null, null);
+					ShowWork(reportGen);
+					fileSupport.Log("MAIN", "Report Validation");
+					reportGen.LoadDataFiles(calData.rdVal, progress, baseDirs, vc);
+				}
+				if (taskList.bRepOrgSet)
+				{
+					HighLight("RepOrgSet", null, null, null);
+					ShowWork(progress);
+					fileSupport.Log("MAIN", "Replace original settings");
+					// O and G are sent back for 64-channel setups
+					orgSetting.Restore(netIo, progress, bNew, nNumChan == 64);
+				}
 			}
-			if (taskList.bCalRTD)
+			catch (Exception e)
 			{
-				CalBoards(true, netIo);
-			}
-			if (taskList.bCalTC)
-			{
-				CalBoards(false, netIo);
-			}
-			if (taskList.bReportAsReceived)
-			{
-				HighLight("ReportAsReceived", null, null, null);
-				ShowWork(reportGen);
-				fileSupport.Log("MAIN", "Report As Received");
-				reportGen.LoadDataFiles(calData.rdAr, progress, baseDirs, vc);
-			}
-			if (taskList.bReportValidation)
-			{
-				HighLight("ReportValidate", null, null, null);
-				ShowWork(reportGen);
-				fileSupport.Log("MAIN", "Report Validation");
-				reportGen.LoadDataFiles(calData.rdVal, progress, baseDirs, vc);
-			}
-			if (taskList.bRepOrgSet)
-			{
-				HighLight("RepOrgSet", null, null, null);
-				ShowWork(progress);
-				fileSupport.Log("MAIN", "Replace original settings");
-				// O and G are sent back for 64-channel setups
-				orgSetting.Restore(netIo, progress, bNew, nNumChan == 64);
+				fileSupport.Log("MAIN", "ERROR " + e.Message);
+				MessageBox.Show("ERROR " + e.Message);
 			}
 			EndSteps(netIo);
 		}

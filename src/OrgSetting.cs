@@ -228,8 +228,7 @@ namespace DorleMex
             netIo.Snd("AUTOSTATUS 1", 0);
             progress.Prompt("Sent: AUTOSTATUS 1");
 
-            // This leaves the bar at 30 of 100 after the restore finishes.
-            progress.Position(30, 100);
+            progress.Position(100, 100);
 
         }
 
@@ -284,7 +283,7 @@ namespace DorleMex
             // interfere with the settings sent before it.
             netIo.Snd("SET PERIOD 3906", 100);
 
-            // Blocks until STATUS reports READY after the period change.
+            // Blocks until STATUS reports READY after the period change, or throws after a minute.
             WaitForReady(netIo, progress);
 
         }
@@ -306,11 +305,10 @@ namespace DorleMex
                 // Each STATUS send pauses 500 ms, giving two polls per second against the 120-step
                 // limit.
                 netIo.Snd("STATUS", 500);
-                // The counter wraps to zero after 60 seconds so the bar cycles while waiting;
-                // there is no overall timeout and the loop runs until READY is seen.
+                // The wait ends after 60 seconds without READY.
                 if (++iTimeout > iLimit)
                 {
-                    iTimeout = 0;
+                    throw new TimeoutException("RALMEDEX not READY after " + nSeconds + " seconds");
                 }
                 progress.Position(iTimeout, iLimit);
                 arsReply = netIo.Rcv(1);

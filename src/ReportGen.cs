@@ -392,8 +392,12 @@ namespace DorleMex
 				MessageBox.Show("ERROR: Writing to spreadsheet " + Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/dtscert16_.xlt");
 			}
 			// Runs after the catch as well, so on a failure the user still sees whatever was
-			// written before the error. Nothing here quits Excel; it stays open for the user.
-			excelApp.Visible = true;
+			// written before the error. Nothing here quits Excel; it stays open for the user. When
+			// Excel could not be started there is nothing to show.
+			if (excelApp != null)
+			{
+				excelApp.Visible = true;
+			}
 		}
 
 		/// <summary>
@@ -559,7 +563,10 @@ namespace DorleMex
 				fileSupport.Log("RGEN", "ERROR: Writing to spreadsheet " + Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/dtscert32_.xlt");
 				MessageBox.Show("ERROR: Writing to spreadsheet " + Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/dtscert32_.xlt");
 			}
-			excelApp.Visible = true;
+			if (excelApp != null)
+			{
+				excelApp.Visible = true;
+			}
 		}
 		/// <summary>
 		/// Fills the 64-channel template: two sheets per point, with point i on sheets i*2+2 and
@@ -798,7 +805,10 @@ namespace DorleMex
 				fileSupport.Log("RGEN", "ERROR: Writing to spreadsheet " + Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/dtscert64_.xlt");
 				MessageBox.Show("ERROR: Writing to spreadsheet " + Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/dtscert64_.xlt");
 			}
-			excelApp.Visible = true;
+			if (excelApp != null)
+			{
+				excelApp.Visible = true;
+			}
 		}
 	}
 }

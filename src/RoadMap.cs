@@ -108,7 +108,8 @@ namespace DorleMex
 			
 			// The form-level tip covers the panel background; each label's tip covers only that
 			// label.
-			toolTip = new System.Windows.Forms.ToolTip();
+			components = new System.ComponentModel.Container();
+			toolTip = new System.Windows.Forms.ToolTip(components);
 			toolTip.SetToolTip(this, "Click on any item to enable or disable");
 			toolTip.SetToolTip(this.labStart, "Cannot disable Start");
 			toolTip.SetToolTip(this.labSetUp, "Click to toggle activation of SetUp");
@@ -140,8 +141,7 @@ namespace DorleMex
 		{
 			if( disposing )
 			{
-				// components is never assigned in InitializeComponent, so it stays null and this
-				// check keeps Dispose from throwing.
+				// components holds the tooltip made in the constructor.
 				if(components != null)
 				{
 					components.Dispose();

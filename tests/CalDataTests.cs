@@ -47,6 +47,24 @@ namespace DorleMex.Tests
         }
 
         [Fact]
+        public void ASerialWithASpaceOrNoneReadsBack()
+        {
+            string sFile = Path.Combine(NewFolder(), "cal.dat");
+            CalData calSaved = Filled();
+            calSaved.rdAr.SerialNumber = "47 11";
+            calSaved.rdCal.SerialNumber = "";
+            calSaved.SaveToFile(sFile);
+
+            CalData calData = new CalData(new FileSupport());
+            calData.LoadFromFile(sFile);
+            Assert.Equal("47 11", calData.rdAr.SerialNumber);
+            Assert.Equal(32, calData.rdAr.nNumChan);
+            Assert.Equal("", calData.rdCal.SerialNumber);
+            Assert.Equal("CAL", calData.rdCal.TypeOfCal);
+            Assert.Equal(-12.5, calData.rdVal.fReadVoltage[0, 0]);
+        }
+
+        [Fact]
         public void ASixFieldHeaderIsNewAdAndAShortFileKeepsWhatWasRead()
         {
             string sFile = Path.Combine(NewFolder(), "cal.dat");

@@ -53,6 +53,19 @@ namespace DorleMex.Tests
         }
 
         [Fact]
+        public void AUnitThatStaysBusyEndsTheWaitAfterAMinute()
+        {
+            RalmedexStandIn unit = new RalmedexStandIn(16, false);
+            NetIo netIo = new NetIo("127.0.0.1", unit.Start(0));
+            OrgSetting orgSetting = new OrgSetting();
+            orgSetting.Get(netIo, true, 16);
+            unit.sStatus = "BUSY";
+            Assert.Throws<TimeoutException>(() => orgSetting.New(netIo, WithHandle(new Progress()), true));
+            netIo.Close();
+            unit.Stop();
+        }
+
+        [Fact]
         public void ExtractPeriodReadsTheThirdWordOrGivesZero()
         {
             OrgSetting orgSetting = new OrgSetting();

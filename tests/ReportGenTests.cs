@@ -111,6 +111,22 @@ namespace DorleMex.Tests
         }
 
         [Fact]
+        public void WithoutExcelTheErrorIsShownAndTheReportEnds()
+        {
+            Microsoft.Office.Interop.Excel.Application.bInstalled = false;
+            try
+            {
+                ReportGen reportGen = new ReportGen(new FileSupport());
+                Progress progress = WithHandle(new Progress());
+                Assert.Equal(1, Answered(() => reportGen.LoadDataFiles(Data(16, "AR", false), progress, BaseDirsIn(NewFolder()), new VoltControl())));
+            }
+            finally
+            {
+                Microsoft.Office.Interop.Excel.Application.bInstalled = true;
+            }
+        }
+
+        [Fact]
         public void AnotherChannelCountOpensNothing()
         {
             string sPrinted;

@@ -64,6 +64,35 @@ namespace DorleMex.Tests
             return baseDirs;
         }
 
+        // Runs the action and answers each message box it shows, as the user would; gives how many
+        public static int Answered(Action action)
+        {
+            int nBoxes = 0;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                {
+                    if (Application.OpenForms[i].Modal)
+                    {
+                        Application.OpenForms[i].Close();
+                        nBoxes++;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return nBoxes;
+        }
+
         // What the action prints to the console
         public static string Printed(Action action)
         {

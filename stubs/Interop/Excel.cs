@@ -19,6 +19,16 @@ namespace Microsoft.Office.Interop.Excel
         // Excel keeps its default path as a user setting, so every instance shares it
         private static string sDefaultFilePath = "";
         private Workbooks workbooks = new Workbooks();
+        // A test sets this false for a machine without Excel, where starting it fails
+        public static bool bInstalled = true;
+
+        public Application()
+        {
+            if (!bInstalled)
+            {
+                throw new System.Runtime.InteropServices.COMException("Excel is not installed");
+            }
+        }
 
         public string DefaultFilePath
         {

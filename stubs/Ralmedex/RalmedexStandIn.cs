@@ -31,6 +31,8 @@ namespace Ralmedex
         private int nNumChan;
         private int nSeq;
         private TcpListener listener;
+        // What STATUS answers; a test sets BUSY for a unit that never becomes ready
+        public string sStatus = "READY";
 
         public RalmedexStandIn(int nChan, bool bOld)
         {
@@ -199,7 +201,7 @@ namespace Ralmedex
             {
                 if (sCmd == "STATUS")
                 {
-                    lsReply.Add(++nSeq + " READY");
+                    lsReply.Add(++nSeq + " " + sStatus);
                 }
                 else if (sCmd == "SET" && arsWord.Length > 2 && dictValue.ContainsKey(sWhat))
                 {
