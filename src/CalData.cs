@@ -318,7 +318,7 @@ namespace DorleMex
         /// </summary>
         void ReadFile( string fileName)
         {
-            string[] intDesc = new string[500];
+            string[] intDesc;
             char[] splitRules = new char[] {' '};
            
             Stream myStream;

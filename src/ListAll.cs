@@ -118,7 +118,7 @@ namespace DorleMex
                 // rather than quit.
                 wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Object oDoc = sFilename;
-                Console.WriteLine("PATH is " + (string)oDoc);
+                Console.WriteLine("PATH is " + oDoc);
                 Microsoft.Office.Interop.Word.Document wordDoc = wordApp.Documents.Open(ref oDoc, ref missing, ref wordExcelFlag, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
                 wordDoc.Activate();
 

@@ -156,7 +156,7 @@ namespace DorleMex
             progress.Prompt("Restoring LIST S Group");
             // Index 0 is skipped because it holds the period line, which is sent last; the final
             // LIST S line is also never sent back. Both bounds assume the LIST S reply layout.
-            for (int i = (1); i < nListSNumLines - 1; i++) // must be modified when the number of LIST S returned lines is changed.
+            for (int i = 1; i < nListSNumLines - 1; i++) // must be modified when the number of LIST S returned lines is changed.
             {
                 netIo.Snd(listS[i], 100);
                 Console.WriteLine("Send LIST S: " + listS[i]);
@@ -166,7 +166,7 @@ namespace DorleMex
             // - Does not seem to be a set list C command
             progress.Position(40, 100);
             progress.Prompt("Restoring LIST C Group");
-            for (int i = (0); i < nListCNumLines; i++)
+            for (int i = 0; i < nListCNumLines; i++)
             {
                 netIo.Snd(listC[i], 100);
                 Console.WriteLine("Send LIST C: " + listC[i]);
@@ -175,7 +175,7 @@ namespace DorleMex
             // List I
             progress.Position(80, 100);
             progress.Prompt("Restoring LIST I Group");
-            for (int i = (0); i < nListINumLines; i++) // must be modified when the number of LIST I returned lines is changed.
+            for (int i = 0; i < nListINumLines; i++) // must be modified when the number of LIST I returned lines is changed.
             {
                 netIo.Snd(listI[i], 100);
                 Console.WriteLine("Send LIST I: " + listI[i]);
@@ -188,7 +188,7 @@ namespace DorleMex
 
                 progress.Position(85, 100);
                 progress.Prompt("Restoring LIST O Group");
-                for (int i = (0); i < nListONumLines; i++)
+                for (int i = 0; i < nListONumLines; i++)
                 {
                     netIo.Snd(listO[i], 100);
                     Console.WriteLine("Send LIST O: " + listO[i]);
@@ -197,7 +197,7 @@ namespace DorleMex
                 // - Does not seem to be a set list G command
                 progress.Position(88, 100);
                 progress.Prompt("Restoring LIST G Group");
-                for (int i = (0); i < nListGNumLines; i++)
+                for (int i = 0; i < nListGNumLines; i++)
                 {
                     netIo.Snd(listG[i], 100);
                     Console.WriteLine("Send LIST G: " + listG[i]);
@@ -217,7 +217,7 @@ namespace DorleMex
             {
                 progress.Position(90, 100);
                 progress.Prompt("Restoring LIST U Group");
-                for (int i = (0); i < nListUNumLines; i++)
+                for (int i = 0; i < nListUNumLines; i++)
                 {
                     netIo.Snd(listU[i], 100);
                     Console.WriteLine("Send LIST U: " + listU[i]);
@@ -292,8 +292,8 @@ namespace DorleMex
         // Repeatedly send a status request to the RALMEDEX until it says it is Ready
         private void WaitForReady(NetIo netIo, Progress progress)
         {
-            string[] arsReply = new string[500];
-            string[] line = new string[500];
+            string[] arsReply;
+            string[] line;
             int iTimeout = 0;
             int nSeconds = 60;
             int iLimit = nSeconds * 2; // res of 0.5 sec
@@ -326,7 +326,7 @@ namespace DorleMex
         public int ExtractPeriod(string sPeriodLine)
         {
             int period;
-            string[] line = new string[500];
+            string[] line;
 
             Console.WriteLine("Period line: " + sPeriodLine);
             try

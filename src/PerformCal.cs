@@ -149,20 +149,14 @@ namespace DorleMex
 		{
 			char[] delimiters = new char[] {' '};
 			ListPointData lpd = new ListPointData();
-			string[] pArray = new string[500];
+			string[] pArray;
 
 			for (int i=0; i<NumLines; i++)
 			{
 				pArray = ListDataLines[i].Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				lpd.chan[i] = Convert.ToInt32(pArray[2]);
-
-				pArray = ListDataLines[i].Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				lpd.point[i] = Convert.ToInt32(pArray[3]);
-
-				pArray = ListDataLines[i].Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				lpd.volts[i] = Convert.ToDouble(pArray[4]);
-
-				pArray = ListDataLines[i].Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				lpd.counts[i] = Convert.ToDouble(pArray[5]);
 			}
 			return lpd;
@@ -176,7 +170,7 @@ namespace DorleMex
 		{
 			char[] delimiters = new char[] {' '};
 			ListPointData lpd = new ListPointData();
-			string[] pArray = new string[500];
+			string[] pArray;
 
 			for (int i=0; i<NumLines; i++)
 			{
@@ -184,11 +178,7 @@ namespace DorleMex
 
 				pArray = ListDataLines[i].Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				lpd.point[i] = Convert.ToInt32(pArray[2]);
-
-				pArray = ListDataLines[i].Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				lpd.volts[i] = Convert.ToDouble(pArray[3]);
-
-				pArray = ListDataLines[i].Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				lpd.counts[i] = Convert.ToDouble(pArray[4]);
 			}
 			return lpd;

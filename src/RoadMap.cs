@@ -134,9 +134,9 @@ namespace DorleMex
 			toolTip.SetToolTip(this.labEnd, "Cannot disable End");
 		}
 		#region Windows Forms Designer generated code
-		/// &lt;summary>
+		/// <summary>
 		/// Clean up any resources being used.
-		/// &lt;/summary>
+		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
@@ -1593,43 +1593,43 @@ namespace DorleMex
 		{
 			// Only the keys listed here are handled. "Start", "SetUp", "Board" and "End" fall
 			// through with no effect, which is why Start and End can never be greyed out.
-			if (sItem1 == ("ADTest"))
+			if (sItem1 == "ADTest")
 			{
 				labADTest.ForeColor = Color.FromName(sDisable);
 				taskList.bAdTest = false;
 				System.Console.WriteLine("AdTest is " + taskList.bAdTest.ToString());
 			}
-			else if (sItem1 == ("ClearOffsets"))
+			else if (sItem1 == "ClearOffsets")
 			{
 				labClearOffsets.ForeColor = Color.FromName(sDisable);
 				taskList.bClearOffsets = false;
 			}
-			else if (sItem1 == ("AdInit"))
+			else if (sItem1 == "AdInit")
 			{
 				labAdInit.ForeColor = Color.FromName(sDisable);
 				taskList.bAdInit = false;
 			}
-			else if (sItem1 == ("Board1"))
+			else if (sItem1 == "Board1")
 			{
 				labBoard1.ForeColor = Color.FromName(sDisable);
 				taskList.bBoard1 = false;
 			}
-			else if (sItem1 == ("Board2"))
+			else if (sItem1 == "Board2")
 			{
 				labBoard2.ForeColor = Color.FromName(sDisable);
 				taskList.bBoard2 = false;
 			}
-			else if (sItem1 == ("Board3"))
+			else if (sItem1 == "Board3")
 			{
 				labBoard3.ForeColor = Color.FromName(sDisable);
 				taskList.bBoard3 = false;
 			}
-			else if (sItem1 == ("Board4"))
+			else if (sItem1 == "Board4")
 			{
 				labBoard4.ForeColor = Color.FromName(sDisable);
 				taskList.bBoard4 = false;
 			}
-			else if (sItem1 == ("AsReceivedRTD"))
+			else if (sItem1 == "AsReceivedRTD")
 			{
 				// A sensor-run group greys its header and all eight channel labels but clears only
 				// the single flag bAsReceivedRTD. The channels have no flag of their own in this
@@ -1645,7 +1645,7 @@ namespace DorleMex
 				labAsReceivedRTD8.ForeColor = Color.FromName(sDisable);
 				taskList.bAsReceivedRTD = false;
 			}
-			else if (sItem1 == ("CalibrateRTD"))
+			else if (sItem1 == "CalibrateRTD")
 			{
 				labCalibrationRTD.ForeColor = Color.FromName(sDisable);
 				labCalibrationRTD1.ForeColor = Color.FromName(sDisable);
@@ -1658,7 +1658,7 @@ namespace DorleMex
 				labCalibrationRTD8.ForeColor = Color.FromName(sDisable);
 				taskList.bCalRTD = false;
 			}
-			else if (sItem1 == ("ValidateRTD"))
+			else if (sItem1 == "ValidateRTD")
 			{
 				labValidationRTD.ForeColor = Color.FromName(sDisable);
 				labValidationRTD1.ForeColor = Color.FromName(sDisable);
@@ -1671,7 +1671,7 @@ namespace DorleMex
 				labValidationRTD8.ForeColor = Color.FromName(sDisable);
 				taskList.bValidationRTD = false;
 			}
-			else if (sItem1 == ("AsReceivedTC"))
+			else if (sItem1 == "AsReceivedTC")
 			{
 				labAsReceivedTC.ForeColor = Color.FromName(sDisable);
 				labAsReceivedTC1.ForeColor = Color.FromName(sDisable);
@@ -1684,7 +1684,7 @@ namespace DorleMex
 				labAsReceivedTC8.ForeColor = Color.FromName(sDisable);
 				taskList.bAsReceivedTC = false;
 			}
-			else if (sItem1 == ("CalibrateTC"))
+			else if (sItem1 == "CalibrateTC")
 			{
 				labCalibrationTC.ForeColor = Color.FromName(sDisable);
 				labCalibrationTC1.ForeColor = Color.FromName(sDisable);
@@ -1697,7 +1697,7 @@ namespace DorleMex
 				labCalibrationTC8.ForeColor = Color.FromName(sDisable);
 				taskList.bCalTC = false;
 			}
-			else if (sItem1 == ("ValidateTC"))
+			else if (sItem1 == "ValidateTC")
 			{
 				labValidationTC.ForeColor = Color.FromName(sDisable);
 				labValidationTC1.ForeColor = Color.FromName(sDisable);
@@ -1738,42 +1738,42 @@ namespace DorleMex
 		/// </summary>
 		public void EnableItem (String sItem1)
 		{
-			if (sItem1 == ("ADTest"))
+			if (sItem1 == "ADTest")
 			{
 				labADTest.ForeColor = Color.FromName(sEnable);
 				taskList.bAdTest = true;
 			}
-			else if (sItem1 == ("ClearOffsets"))
+			else if (sItem1 == "ClearOffsets")
 			{
 				labClearOffsets.ForeColor = Color.FromName(sEnable);
 				taskList.bClearOffsets = true;
 			}
-			else if (sItem1 == ("AdInit"))
+			else if (sItem1 == "AdInit")
 			{
 				labAdInit.ForeColor = Color.FromName(sEnable);
 				taskList.bAdInit = true;
 			}
-			else if (sItem1 == ("Board1"))
+			else if (sItem1 == "Board1")
 			{
 				labBoard1.ForeColor = Color.FromName(sEnable);
 				taskList.bBoard1 = true;
 			}
-			else if (sItem1 == ("Board2"))
+			else if (sItem1 == "Board2")
 			{
 				labBoard2.ForeColor = Color.FromName(sEnable);
 				taskList.bBoard2 = true;
 			}
-			else if (sItem1 == ("Board3"))
+			else if (sItem1 == "Board3")
 			{
 				labBoard3.ForeColor = Color.FromName(sEnable);
 				taskList.bBoard3 = true;
 			}
-			else if (sItem1 == ("Board4"))
+			else if (sItem1 == "Board4")
 			{
 				labBoard4.ForeColor = Color.FromName(sEnable);
 				taskList.bBoard4 = true;
 			}
-			else if (sItem1 == ("AsReceivedRTD"))
+			else if (sItem1 == "AsReceivedRTD")
 			{
 				labAsReceivedRTD.ForeColor = Color.FromName(sEnable);
 				labAsReceivedRTD1.ForeColor = Color.FromName(sEnable);
@@ -1786,7 +1786,7 @@ namespace DorleMex
 				labAsReceivedRTD8.ForeColor = Color.FromName(sEnable);
 				taskList.bAsReceivedRTD = true;
 			}
-			else if (sItem1 == ("CalibrateRTD"))
+			else if (sItem1 == "CalibrateRTD")
 			{
 				labCalibrationRTD.ForeColor = Color.FromName(sEnable);
 				labCalibrationRTD1.ForeColor = Color.FromName(sEnable);
@@ -1799,7 +1799,7 @@ namespace DorleMex
 				labCalibrationRTD8.ForeColor = Color.FromName(sEnable);
 				taskList.bCalRTD = true;
 			}
-			else if (sItem1 == ("ValidateRTD"))
+			else if (sItem1 == "ValidateRTD")
 			{
 				labValidationRTD.ForeColor = Color.FromName(sEnable);
 				labValidationRTD1.ForeColor = Color.FromName(sEnable);
@@ -1812,7 +1812,7 @@ namespace DorleMex
 				labValidationRTD8.ForeColor = Color.FromName(sEnable);
 				taskList.bValidationRTD = true;
 			}
-			else if (sItem1 == ("AsReceivedTC"))
+			else if (sItem1 == "AsReceivedTC")
 			{
 				labAsReceivedTC.ForeColor = Color.FromName(sEnable);
 				labAsReceivedTC1.ForeColor = Color.FromName(sEnable);
@@ -1825,7 +1825,7 @@ namespace DorleMex
 				labAsReceivedTC8.ForeColor = Color.FromName(sEnable);
 				taskList.bAsReceivedTC = true;
 			}
-			else if (sItem1 == ("CalibrateTC"))
+			else if (sItem1 == "CalibrateTC")
 			{
 				labCalibrationTC.ForeColor = Color.FromName(sEnable);
 				labCalibrationTC1.ForeColor = Color.FromName(sEnable);
@@ -1838,7 +1838,7 @@ namespace DorleMex
 				labCalibrationTC8.ForeColor = Color.FromName(sEnable);
 				taskList.bCalTC = true;
 			}
-			else if (sItem1 == ("ValidateTC"))
+			else if (sItem1 == "ValidateTC")
 			{
 				labValidationTC.ForeColor = Color.FromName(sEnable);
 				labValidationTC1.ForeColor = Color.FromName(sEnable);
@@ -1851,22 +1851,22 @@ namespace DorleMex
 				labValidationTC8.ForeColor = Color.FromName(sEnable);
 				taskList.bValidationTC = true;
 			}
-			else if (sItem1 == ("ReportAsReceived"))
+			else if (sItem1 == "ReportAsReceived")
 			{
 				labReportAsReceived.ForeColor = Color.FromName(sEnable);
 				taskList.bReportAsReceived = true;
 			}
-			else if (sItem1 == ("ReportValidate"))
+			else if (sItem1 == "ReportValidate")
 			{
 				labReportValidation.ForeColor = Color.FromName(sEnable);
 				taskList.bReportValidation = true;
 			}
-			else if (sItem1 == ("RepOrgSet"))
+			else if (sItem1 == "RepOrgSet")
 			{
 				labRepOrgSet.ForeColor = Color.FromName(sEnable);
 				taskList.bRepOrgSet = true;
 			}
-			else if (sItem1 == ("SaveCal"))
+			else if (sItem1 == "SaveCal")
 			{
 				labSaveCal.ForeColor = Color.FromName(sEnable);
 				taskList.bSaveCal = true;

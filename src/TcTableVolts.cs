@@ -151,7 +151,7 @@ namespace DorleMex
 			for (int i = 0; i < 8; i++)
 			{
 				fVoltage = fVal[i] * 1000;
-				dataGridView1[i+1,1].Value = fVoltage.ToString(string.Format("0.000"));
+				dataGridView1[i+1,1].Value = fVoltage.ToString("0.000");
 			}
 
 		}
@@ -175,7 +175,7 @@ namespace DorleMex
 			for (int i = 0; i < 16; i++)
 			{
 				fVoltage = fVolts[i];
-				dataGridView1[nPoint+1,i+2].Value = fVoltage.ToString(string.Format("0.000"));
+				dataGridView1[nPoint+1,i+2].Value = fVoltage.ToString("0.000");
 				dataGridView1[0,i+2].Value = "Chan" + (i+1).ToString() + " mv";
 			}
 		}
