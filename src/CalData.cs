@@ -318,7 +318,7 @@ namespace DorleMex
         /// </summary>
         void ReadFile( string fileName)
         {
-            string[] intDesc;
+            string[] arsField;
             char[] splitRules = new char[] {' '};
            
             Stream myStream;
@@ -340,21 +340,21 @@ namespace DorleMex
                 //
                 // Read and parse header
                 //
-                intDesc = SplitHeader(myReader.ReadLine());                
+                arsField = SplitHeader(myReader.ReadLine());                
 
-                rdAr.SerialNumber = intDesc[0];
-                rdAr.DateOfCal = intDesc[1]; 
-                rdAr.TypeOfCal = intDesc[2];  
+                rdAr.SerialNumber = arsField[0];
+                rdAr.DateOfCal = arsField[1]; 
+                rdAr.TypeOfCal = arsField[2];  
                 // Convert.ToBoolean accepts the "True"/"False" text that bool concatenation
                 // writes, so headers written by WriteFile read back.
-                rdAr.bJabIn =  Convert.ToBoolean(intDesc[3]);
-                rdAr.b10HzFilter =  Convert.ToBoolean(intDesc[4]);
-                rdAr.nNumChan = Convert.ToInt32(intDesc[5]);       
+                rdAr.bJabIn =  Convert.ToBoolean(arsField[3]);
+                rdAr.b10HzFilter =  Convert.ToBoolean(arsField[4]);
+                rdAr.nNumChan = Convert.ToInt32(arsField[5]);       
                 // WriteFile always emits seven header fields. A six-field header has no A2D flag,
                 // and such a record is read as new A2D.
-                if(intDesc.Length == 7)
+                if(arsField.Length == 7)
                 {
-                    rdAr.bNewA2D = Convert.ToBoolean(intDesc[6]);
+                    rdAr.bNewA2D = Convert.ToBoolean(arsField[6]);
                 }
                 else
                 {
@@ -371,10 +371,10 @@ namespace DorleMex
                 //
                 for(int i = 0;i < MAX_CHAN; i++)
                 {
-                    intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
+                    arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
                     // The parsed values go into arrays allocated by SetDefault, so those arrays
                     // must exist at MAX_* size before a load.
-                    rdAr.ChanType[i] = intDesc[0];
+                    rdAr.ChanType[i] = arsField[0];
 
                 }               
                
@@ -386,9 +386,9 @@ namespace DorleMex
                 {
                     for(int j = 0; j < MAX_CHAN; j++)
                     {
-                        intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
-                        rdAr.fAppliedVoltage[i,j] = Convert.ToDouble(intDesc[0]);
-                        rdAr.fReadVoltage[i,j] = Convert.ToDouble(intDesc[1]);
+                        arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
+                        rdAr.fAppliedVoltage[i,j] = Convert.ToDouble(arsField[0]);
+                        rdAr.fReadVoltage[i,j] = Convert.ToDouble(arsField[1]);
 
                     }                     
                 }
@@ -402,25 +402,25 @@ namespace DorleMex
                         //
                         // Read voltages for RTD card
                         //
-                        intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
-                        rdAr.fRtdAppliedVoltage[i,j] = Convert.ToDouble(intDesc[0]);
-                        rdAr.fRtdReadVoltage[i,j] = Convert.ToDouble(intDesc[1]);	
+                        arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
+                        rdAr.fRtdAppliedVoltage[i,j] = Convert.ToDouble(arsField[0]);
+                        rdAr.fRtdReadVoltage[i,j] = Convert.ToDouble(arsField[1]);	
                         
                     }                     
                 }
                 // This is the CAL header. It must be the line right after the last AR RTD line, or
                 // every following field is misread.
-                intDesc = SplitHeader(myReader.ReadLine()); 
+                arsField = SplitHeader(myReader.ReadLine()); 
 
-                rdCal.SerialNumber = intDesc[0];
-                rdCal.DateOfCal = intDesc[1]; 
-                rdCal.TypeOfCal = intDesc[2];  
-                rdCal.bJabIn =  Convert.ToBoolean(intDesc[3]);
-                rdCal.b10HzFilter =  Convert.ToBoolean(intDesc[4]);
-                rdCal.nNumChan = Convert.ToInt32(intDesc[5]);    
-                if(intDesc.Length == 7)
+                rdCal.SerialNumber = arsField[0];
+                rdCal.DateOfCal = arsField[1]; 
+                rdCal.TypeOfCal = arsField[2];  
+                rdCal.bJabIn =  Convert.ToBoolean(arsField[3]);
+                rdCal.b10HzFilter =  Convert.ToBoolean(arsField[4]);
+                rdCal.nNumChan = Convert.ToInt32(arsField[5]);    
+                if(arsField.Length == 7)
                 {
-                    rdCal.bNewA2D = Convert.ToBoolean(intDesc[6]);
+                    rdCal.bNewA2D = Convert.ToBoolean(arsField[6]);
                 }
                 else
                 {
@@ -433,41 +433,41 @@ namespace DorleMex
 
                 for(int i = 0;i < MAX_CHAN; i++)
                 {
-                    intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
-                    rdCal.ChanType[i] = intDesc[0];
+                    arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
+                    rdCal.ChanType[i] = arsField[0];
 
                 }                               
                 for(int i = 0;i < MAX_POINTS; i++)
                 {
                     for(int j = 0; j < MAX_CHAN; j++)
                     {
-                        intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
-                        rdCal.fAppliedVoltage[i,j] = Convert.ToDouble(intDesc[0]);
-                        rdCal.fReadVoltage[i,j] = Convert.ToDouble(intDesc[1]);
+                        arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
+                        rdCal.fAppliedVoltage[i,j] = Convert.ToDouble(arsField[0]);
+                        rdCal.fReadVoltage[i,j] = Convert.ToDouble(arsField[1]);
                     }                     
                 }
                 for(int i = 0; i < MAX_POINTS; i++)
                 {
                     for(int j = 0; j < MAX_BOARDS; j++)
                     {
-                        intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
-                        rdCal.fRtdAppliedVoltage[ i, j]= Convert.ToDouble(intDesc[0]);
-                        rdCal.fRtdReadVoltage[ i, j] = Convert.ToDouble(intDesc[1]);
+                        arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
+                        rdCal.fRtdAppliedVoltage[ i, j]= Convert.ToDouble(arsField[0]);
+                        rdCal.fRtdReadVoltage[ i, j] = Convert.ToDouble(arsField[1]);
                         
                     }                     
                 }
                 // This is the VAL header, parsed the same way as the AR and CAL headers.
-                intDesc = SplitHeader(myReader.ReadLine()); 
+                arsField = SplitHeader(myReader.ReadLine()); 
 
-                rdVal.SerialNumber = intDesc[0];
-                rdVal.DateOfCal = intDesc[1]; 
-                rdVal.TypeOfCal = intDesc[2];  
-                rdVal.bJabIn =  Convert.ToBoolean(intDesc[3]);
-                rdVal.b10HzFilter =  Convert.ToBoolean(intDesc[4]);
-                rdVal.nNumChan = Convert.ToInt32(intDesc[5]);  
-                if(intDesc.Length == 7)
+                rdVal.SerialNumber = arsField[0];
+                rdVal.DateOfCal = arsField[1]; 
+                rdVal.TypeOfCal = arsField[2];  
+                rdVal.bJabIn =  Convert.ToBoolean(arsField[3]);
+                rdVal.b10HzFilter =  Convert.ToBoolean(arsField[4]);
+                rdVal.nNumChan = Convert.ToInt32(arsField[5]);  
+                if(arsField.Length == 7)
                 {
-                    rdVal.bNewA2D = Convert.ToBoolean(intDesc[6]);
+                    rdVal.bNewA2D = Convert.ToBoolean(arsField[6]);
                 }
                 else
                 {
@@ -481,26 +481,26 @@ namespace DorleMex
 
                 for(int i = 0;i < MAX_CHAN; i++)
                 {
-                    intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
-                    rdVal.ChanType[i] = intDesc[0];
+                    arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries); 
+                    rdVal.ChanType[i] = arsField[0];
            
                 }              
                 for(int i = 0;i < MAX_POINTS; i++)
                 {
                     for(int j = 0; j < MAX_CHAN; j++)
                     {
-                        intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
-                        rdVal.fAppliedVoltage[i,j] = Convert.ToDouble(intDesc[0]);
-                        rdVal.fReadVoltage[i,j] = Convert.ToDouble(intDesc[1]);
+                        arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
+                        rdVal.fAppliedVoltage[i,j] = Convert.ToDouble(arsField[0]);
+                        rdVal.fReadVoltage[i,j] = Convert.ToDouble(arsField[1]);
                     }                     
                 }
                 for(int i = 0; i < MAX_POINTS; i++)
                 {
                     for(int j = 0; j < MAX_BOARDS; j++)
                     {
-                        intDesc = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
-                        rdVal.fRtdAppliedVoltage[ i, j]= Convert.ToDouble(intDesc[0]);
-                        rdVal.fRtdReadVoltage[ i, j] = Convert.ToDouble(intDesc[1]);
+                        arsField = myReader.ReadLine().Split(splitRules, StringSplitOptions.RemoveEmptyEntries);
+                        rdVal.fRtdAppliedVoltage[ i, j]= Convert.ToDouble(arsField[0]);
+                        rdVal.fRtdReadVoltage[ i, j] = Convert.ToDouble(arsField[1]);
                         
                     }                     
                 } 

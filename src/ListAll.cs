@@ -107,9 +107,9 @@ namespace DorleMex
 
             Object wdUnit;
 
-            // Passed as the third Open argument (ConfirmConversions), so no conversion prompt is
-            // shown for the text file.
-            Object wordExcelFlag = false;
+            // Passed as the third Open argument (ReadOnly), so the text file opens for editing and
+            // can be saved back over itself.
+            Object oReadOnly = false;
             progress.Position(50, 100);
             Microsoft.Office.Interop.Word.ApplicationClass  wordApp = null;
             try
@@ -119,7 +119,7 @@ namespace DorleMex
                 wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Object oDoc = sFilename;
                 Console.WriteLine("PATH is " + oDoc);
-                Microsoft.Office.Interop.Word.Document wordDoc = wordApp.Documents.Open(ref oDoc, ref missing, ref wordExcelFlag, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+                Microsoft.Office.Interop.Word.Document wordDoc = wordApp.Documents.Open(ref oDoc, ref missing, ref oReadOnly, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
                 wordDoc.Activate();
 
                 Microsoft.Office.Interop.Word.WdConstants constBold;
@@ -177,8 +177,8 @@ namespace DorleMex
                 //
                 Object oEndOfDoc = wordApp.Selection.Start;
 
-                Object pageBreakMorePages = Microsoft.Office.Interop.Word.WdBreakType.wdSectionBreakContinuous;
-                wordApp.ActiveDocument.Range(ref oEndOfDoc, ref oEndOfDoc).InsertBreak(ref pageBreakMorePages);
+                Object oSectionBreak = Microsoft.Office.Interop.Word.WdBreakType.wdSectionBreakContinuous;
+                wordApp.ActiveDocument.Range(ref oEndOfDoc, ref oEndOfDoc).InsertBreak(ref oSectionBreak);
 
 
                 // Moves the selection past the break so the column settings apply to the listing
@@ -199,11 +199,11 @@ namespace DorleMex
                 // Returns the cursor to the top so Word opens at the title when it is shown.
                 wordApp.Selection.HomeKey(ref wdUnit, ref missing);
 
-                Object certFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument;
+                Object oDocFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument;
                 Console.WriteLine("Saving as " + oDoc);
                 // Saves over the same path in binary Word format, replacing the plain-text
                 // content.
-                wordDoc.SaveAs(ref oDoc, ref certFormat,
+                wordDoc.SaveAs(ref oDoc, ref oDocFormat,
                     ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missing);

@@ -14,7 +14,7 @@ namespace DorleMex
 		string sRowHeader;
 		double[] fVolts;
 		double[] fVal;
-		int lpcRet;
+		int nLowestPoint;
 		int nPoint;
 		int[] nCounts;
 		private System.Windows.Forms.DataGridView dataGridView1;
@@ -73,12 +73,12 @@ namespace DorleMex
 
 		/// <summary>
 		/// Returns the zero-based index of the first checked point, or -1 if none is checked.
-		/// Invoke is synchronous, so lpcRet is set before it is read.
+		/// Invoke is synchronous, so nLowestPoint is set before it is read.
 		/// </summary>
 		public int LowestPointChecked()
 		{
 			this.Invoke(new EventHandler(UILowestPointChecked));
-			return this.lpcRet;
+			return this.nLowestPoint;
 		}
 
 		private void UILowestPointChecked(Object o, EventArgs e)
@@ -87,12 +87,12 @@ namespace DorleMex
 			{
 				if ((bool)dataGridView1.Rows[0].Cells[i].Value == true)
 				{
-					lpcRet = i-1;
+					nLowestPoint = i-1;
 					return;
 				}
 			}
 
-			lpcRet = -1;
+			nLowestPoint = -1;
 		}
 
 		public void MakePointChecked(int lnPoint)
