@@ -94,9 +94,9 @@ namespace DorleMex
 				{
 					Status("Send: List RPC " + Convert.ToString(nBrd + 1));
 					netIo.Snd("LIST RPC " + Convert.ToString(nBrd + 1), 1000);
-					string[] sRsp = netIo.Rcv(8);
+					string[] sRsp = netIo.Rcv(calData.MAX_POINTS);
 
-					listPointData = ExtractPointData(sRsp, 8);
+					listPointData = ExtractPointData(sRsp, calData.MAX_POINTS);
 					// The applied value is stored scaled by 1000.
 					calData.rdCal.fRtdAppliedVoltage[nPt,nBrd] = calData.RTD_Calibrate[nPt] * 1000;					
 					// Only the response line at index nPt is kept as this point's reading.
@@ -108,7 +108,7 @@ namespace DorleMex
 					netIo.Snd("LIST RPT", 1000);
 					string[] sRsp = netIo.Rcv();
 
-					listPointData = ExtractRptPointData(sRsp, 8);
+					listPointData = ExtractRptPointData(sRsp, calData.MAX_POINTS);
 					calData.rdCal.fRtdAppliedVoltage[nPt,nBrd] = calData.RTD_Calibrate[nPt] * 1000;
 					calData.rdCal.fRtdReadVoltage[nPt,nBrd] = listPointData.counts[nPt];
 				}
@@ -129,10 +129,10 @@ namespace DorleMex
 					Status("Sent: LIST PT " + Convert.ToString(s));
 					Position(c++, 16);
 					netIo.Snd("LIST PT " + Convert.ToString(s), 1000);
-					string[] sRsp = netIo.Rcv(8);
+					string[] sRsp = netIo.Rcv(calData.MAX_POINTS);
 
 
-					listPointData = ExtractPointData(sRsp, 8);
+					listPointData = ExtractPointData(sRsp, calData.MAX_POINTS);
 					// Channel s is one-based, so the arrays are indexed with s - 1.
 					calData.rdCal.fAppliedVoltage[nPt, s-1] = calData.TC_Calibrate[nPt] * 1000;
 					calData.rdCal.fReadVoltage[nPt, s-1] = listPointData.counts[nPt];
