@@ -5,6 +5,9 @@ namespace DorleMex
     //
     // Store the device id and voltages at each voltage
     //
+    /// <summary>
+    /// Holds the device id and readings for one unit's calibration report.
+    /// </summary>
     public class ReportData
     {
 
@@ -12,9 +15,6 @@ namespace DorleMex
         public string DateOfCal;
         public string TypeOfCal;
         public bool bJabIn;
-        /// <summary>
-        /// Holds the device id and readings for one unit's calibration report.
-        /// </summary>
         public bool b10HzFilter;
         public int nNumChan;
         public string sModel32;
