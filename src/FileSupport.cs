@@ -27,8 +27,6 @@ namespace DorleMex
         {
         }
 
-        OpenFileDialog ofd = new OpenFileDialog();
-
 
         //*******
         // Save the direcotry to store teh logging file
